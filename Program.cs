@@ -31,6 +31,7 @@ public static class Program {
     }
 
     static void Main() {
+        CalcServer.Start();
         string label;
         while ((label = Console.ReadLine()) != null) {
             Console.WriteLine(Press(label));

@@ -28,4 +28,10 @@ public class CalculatorTests {
         Assert.Equal("12+\n", Press("1", "2", "+", "3", "-", "4", "CE"));
         Assert.Equal("", Press("1", "2", "CE"));
     }
+
+    [Fact]
+    public void EqualsShowsTheServersAnswer() {
+        CalcServer.Start();
+        Assert.Equal("15", Press("1", "2", "+", "3", "="));
+    }
 }
