@@ -29,7 +29,7 @@ public class calculator : MonoBehaviour
                 foreach(char chr in formula) {
                     if (chr != '\n') { st += chr.ToString(); }
                 }
-                formula = Calc(st);
+                try { formula = Calc(st); } catch (Exception) { }
             } else if (command == "C") {
                 formula = "";
             } else if (command == "D") {

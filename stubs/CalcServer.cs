@@ -10,7 +10,6 @@ public static class CalcServer {
     static TcpListener listener;
 
     public static void Start() {
-        if (listener != null) { return; }
         listener = new TcpListener(IPAddress.Loopback, 5000);
         listener.Start();
         Task.Run(() => {

@@ -31,6 +31,7 @@ public class CalculatorTests {
 
     [Fact]
     public void EqualsShowsTheServersAnswer() {
+        Assert.Equal("1", Press("1", "="));
         CalcServer.Start();
         Assert.Equal("15", Press("1", "2", "+", "3", "="));
     }
