@@ -59,8 +59,7 @@ public class calculator : MonoBehaviour
         TcpClient client = new TcpClient(server, port);
         StringBuilder result = new StringBuilder();
         NetworkStream stream = client.GetStream();
-        string reqst = formula;
-        byte[] data = System.Text.Encoding.UTF8.GetBytes(reqst);
+        byte[] data = System.Text.Encoding.UTF8.GetBytes(formula);
         stream.Write(data, 0, data.Length);
         data = new Byte[256];
         do {
